@@ -214,4 +214,26 @@ namespace AxACLagSta
 	}
 
 	public delegate void __LagerStammdaten_HauptlagerEventHandler(object sender, __LagerStammdaten_HauptlagerEvent e);
+
+	public class AxLagerStammdatenEventMulticaster : ACLagSta.__LagerStammdaten
+	{
+		private AxLagerStammdaten parent;
+		
+		public AxLagerStammdatenEventMulticaster(AxLagerStammdaten parent)
+		{
+			this.parent = parent;
+		}
+		
+		public virtual void HauptlagerEvent(ref string hauptlager)
+		{
+			__LagerStammdaten_HauptlagerEvent e = new __LagerStammdaten_HauptlagerEvent(hauptlager);
+			parent.RaiseOnHauptlagerEvent(parent, e);
+			hauptlager = e.hauptlager;
+		}
+		
+		public virtual void Datenchange()
+		{
+			parent.RaiseOnDatenchange(parent, System.EventArgs.Empty);
+		}
+	}
 }
