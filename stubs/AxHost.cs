@@ -78,9 +78,10 @@ namespace System.Windows.Forms
 		
 		protected override void OnHandleCreated(System.EventArgs e)
 		{
-			foreach (System.Type type in typeof(AxHost).Assembly.GetTypes())
-				if (ocx == null && type.IsClass && type.GUID == clsid)
-					ocx = System.Activator.CreateInstance(type);
+			if (ocx == null)
+				foreach (System.Type type in typeof(AxHost).Assembly.GetTypes())
+					if (type.IsClass && type.GUID == clsid)
+						ocx = System.Activator.CreateInstance(type);
 			AttachInterfaces();
 			CreateSink();
 			base.OnHandleCreated(e);
