@@ -1,6 +1,7 @@
 // The host program's part: a Form with the control on it. Arguments: ARTIKELNUMMER [HAUPTLAGER [JMT]]
 static class Beispiel
 {
+	[System.STAThread]
 	static void Main(string[] args)
 	{
 		System.Windows.Forms.Form form = new System.Windows.Forms.Form();
