@@ -20,7 +20,7 @@ namespace AxACLagSta
 			{
 				if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 					"Lagerbestand", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
-				return (double) ocx.Lagerbestand;
+				return ocx.Lagerbestand;
 			}
 		}
 		
@@ -33,7 +33,7 @@ namespace AxACLagSta
 			{
 				if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 					"VerarbeitungsdatumJMT", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
-				return (string) ocx.VerarbeitungsdatumJMT;
+				return ocx.VerarbeitungsdatumJMT;
 			}
 			set
 			{
@@ -52,7 +52,7 @@ namespace AxACLagSta
 			{
 				if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 					"Artikelnummer", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
-				return (string) ocx.Artikelnummer;
+				return ocx.Artikelnummer;
 			}
 			set
 			{
@@ -71,7 +71,7 @@ namespace AxACLagSta
 			{
 				if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 					"Hauptlager", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
-				return (string) ocx.Hauptlager;
+				return ocx.Hauptlager;
 			}
 			set
 			{
@@ -94,7 +94,7 @@ namespace AxACLagSta
 		{
 			if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 				"Speichern", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-			bool result = (bool) ocx.Speichern();
+			bool result = ocx.Speichern();
 			return result;
 		}
 		
@@ -102,7 +102,7 @@ namespace AxACLagSta
 		{
 			if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 				"ChkB", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-			object result = (System.Object) ocx.ChkB(ref wert);
+			object result = ocx.ChkB(ref wert);
 			return result;
 		}
 		
@@ -110,7 +110,7 @@ namespace AxACLagSta
 		{
 			if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 				"UChkB", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-			object result = (System.Object) ocx.UChkB(ref wert);
+			object result = ocx.UChkB(ref wert);
 			return result;
 		}
 		
@@ -118,7 +118,7 @@ namespace AxACLagSta
 		{
 			if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 				"PrN", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-			object result = (System.Object) ocx.PrN(ref wert);
+			object result = ocx.PrN(ref wert);
 			return result;
 		}
 		
@@ -126,7 +126,7 @@ namespace AxACLagSta
 		{
 			if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 				"UPrN", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-			object result = (System.Object) ocx.UPrN(ref wert);
+			object result = ocx.UPrN(ref wert);
 			return result;
 		}
 		
@@ -134,7 +134,7 @@ namespace AxACLagSta
 		{
 			if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 				"USTRDouble", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-			object result = (System.Object) ocx.USTRDouble(ref wert);
+			object result = ocx.USTRDouble(ref wert);
 			return result;
 		}
 		
@@ -142,7 +142,7 @@ namespace AxACLagSta
 		{
 			if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 				"USTR", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-			object result = (System.Object) ocx.USTR(ref wert);
+			object result = ocx.USTR(ref wert);
 			return result;
 		}
 		
@@ -150,7 +150,7 @@ namespace AxACLagSta
 		{
 			if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 				"UPSTRDouble", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-			object result = (System.Object) ocx.UPSTRDouble(ref wert);
+			object result = ocx.UPSTRDouble(ref wert);
 			return result;
 		}
 		
@@ -158,7 +158,7 @@ namespace AxACLagSta
 		{
 			if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(
 				"UPSTR", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-			object result = (System.Object) ocx.UPSTR(ref wert);
+			object result = ocx.UPSTR(ref wert);
 			return result;
 		}
 
